@@ -718,7 +718,7 @@ namespace sohomyno
 						string chkFileName, destFile;
 						for (int i = 0; i < filePaths.Length; i++)
 						{
-							intPos = filePaths[i].LastIndexOf("\\");
+							intPos = filePaths[i].LastIndexOf(Path.DirectorySeparatorChar);
 							chkFileName = filePaths[i].Substring(intPos);
 							destFile = initialSettingData.DataDir + "\\" + chkFileName;
 							File.Move(filePaths[i], destFile);
@@ -910,7 +910,7 @@ namespace sohomyno
 						clerkData.FileIndex = intCnt;
 						clerkData.ClerkNo = clerkOrgList[intCnt].intClerkNo;
 						clerkData.BushoNo = clerkOrgList[intCnt].intBushoNo;
-						clerkData.ClerkName = PSCrypt.DecryptString(Encoding.ASCII.GetString(clerkOrgList[intCnt].strClerkName).TrimEnd('\0'), INIT_KEY);
+						clerkData.ClerkName = PSCrypt.DecryptString(Encoding.ASCII.GetString(clerkOrgList[intCnt].strClerkName).TrimEnd('\0'), initialSettingData.UsbDeviceInstanceID);
 						clerkData.MyNumber = Encoding.ASCII.GetString(clerkOrgList[intCnt].strMyNumber).TrimEnd('\0');
 						if (clerkOrgList[intCnt].bTaishokuFlg == 1)
 						{

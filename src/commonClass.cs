@@ -904,6 +904,7 @@ namespace sohomyno
             foreach (DriveInfo d in allDrives)
             {
                 //ドライブ名を取得する
+                if (d.Name.IndexOf(":") < 0) continue;
                 strDriveLetter = d.Name.Substring(0, d.Name.IndexOf(":"));
                 //ドライブ情報オブジェクトを作成する
                 DriveInfo IDrive = new DriveInfo(strDriveLetter );
@@ -1091,7 +1092,7 @@ namespace sohomyno
                 if (bUsbInsert == true)
                 {
                     //暗号化した文字列を比較する
-                    if (PSCrypt.EncryptString(strDevice, "DEVICE_ID_CRYPT_KEY_PLACEHOLDER") == MainForm.MainInstance.initialSettingData.UsbDeviceInstanceID
+                    if (PSCrypt.EncryptString(strDevice, MainForm.INIT_KEY) == MainForm.MainInstance.initialSettingData.UsbDeviceInstanceID
                         || MainForm.MainInstance.bDebugMode)
                     {
                         WriteLog(MainForm.MainInstance.logWriter, "正しい認証用USBメモリーによって正常に認証できました。");
@@ -1133,7 +1134,7 @@ namespace sohomyno
             if ((bSign == true) && (bUsbInsert != false))
             {
                 //暗号化した文字列
-                strDecrypted = PSCrypt.EncryptString(strDevice, "DEVICE_ID_CRYPT_KEY_PLACEHOLDER");
+                strDecrypted = PSCrypt.EncryptString(strDevice, MainForm.INIT_KEY);
             }
             else
             {
