@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
+using System.Text;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using sohomyno;
@@ -52,7 +53,10 @@ namespace sohomyno.Tests
 			Directory.Delete(DataDir, true);
 		}
 
-		public string LogFile { get { return "log/" + DateTime.Now.ToString("yyyyMMdd") + ".log"; } }
+		/// <summary>What the program wrote to its log during the last Run.</summary>
+		public string Log;
+
+		static string LogFile { get { return "log/" + DateTime.Now.ToString("yyyyMMdd") + ".log"; } }
 
 		/// <summary>Runs the program: the steps answer the dialogs in turn, then job runs on the shown main window.</summary>
 		public void Run(Action<MainForm> job, params Action<Form>[] answers)
@@ -60,6 +64,7 @@ namespace sohomyno.Tests
 			steps = new Queue<Action<Form>>(answers);
 			error = null;
 			Messages.Clear();
+			int start = File.Exists(LogFile) ? (int)new FileInfo(LogFile).Length : 0;
 			Main = new MainForm();
 			Main.bDebugMode = DebugMode;
 			Main.Shown += delegate
@@ -79,6 +84,8 @@ namespace sohomyno.Tests
 				Application.Run(Main);
 			}
 			Application.ThreadException -= onError;
+			byte[] log = File.ReadAllBytes(LogFile);
+			Log = Encoding.GetEncoding(932).GetString(log, start, log.Length - start);
 			if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
 			Assert.Empty(steps);
 		}

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Text;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -100,12 +99,9 @@ namespace sohomyno.Tests
 			using (Driver d = new Driver())
 			{
 				d.Setup();
-				long start = File.Exists(d.LogFile) ? new FileInfo(d.LogFile).Length : 0;
 				d.Run(m => Call(m, "EndButton_Click"), Login("admin", "adminpass"));
 				Assert.True(d.Main.IsDisposed);
-				byte[] log = File.ReadAllBytes(d.LogFile);
-				string added = Encoding.GetEncoding(932).GetString(log, (int)start, log.Length - (int)start);
-				Assert.EndsWith("プログラムが終了されました。" + Environment.NewLine, added);
+				Assert.EndsWith("プログラムが終了されました。" + Environment.NewLine, d.Log);
 			}
 		}
 
