@@ -14,13 +14,7 @@ namespace sohomyno
 		// データ保存先の参照ボタン
 		private void DataDirButton_Click(object sender, EventArgs e)
 		{
-			FolderBrowserDialog fbDialog = new FolderBrowserDialog();
-			fbDialog.SelectedPath = DataDirTextBox.Text;
-			if (fbDialog.ShowDialog() == DialogResult.OK)
-			{
-				DataDirTextBox.Text = fbDialog.SelectedPath;
-			}
-			fbDialog.Dispose();
+			InitialSettingDialog.SelectFolder(DataDirTextBox);
 		}
 
 		// 登録ボタン

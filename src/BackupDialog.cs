@@ -18,12 +18,7 @@ namespace sohomyno
 		// バックアップ先の参照ボタン
 		private void BackupDirButton_Click(object sender, EventArgs e)
 		{
-			FolderBrowserDialog fbDialog = new FolderBrowserDialog();
-			if (fbDialog.ShowDialog() == DialogResult.OK)
-			{
-				BackupDirTextBox.Text = fbDialog.SelectedPath;
-			}
-			fbDialog.Dispose();
+			InitialSettingDialog.SelectFolder(BackupDirTextBox);
 		}
 
 		// 開始ボタン

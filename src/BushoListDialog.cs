@@ -78,12 +78,11 @@ namespace sohomyno
 		// 更新ボタン
 		private void UpdateButton_Click(object sender, EventArgs e)
 		{
-			if (BushoListView.SelectedIndices.Count == 0)
+			int intIndex = ClerkListDialog.GetSelectedIndex(BushoListView, "部署、役職");
+			if (intIndex < 0)
 			{
-				MessageBox.Show("更新する部署、役職を選択してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;
 			}
-			int intIndex = BushoListView.SelectedIndices[0];
 			BushoDataClass bushoData = MakeBushoData(bushoDataList[intIndex].intBushoNo);
 			if (bushoData != null && CommonClass.updateBushoData(bushoData, intIndex, MainForm.MainInstance.initialSettingData.DataDir))
 			{
@@ -95,12 +94,11 @@ namespace sohomyno
 		// 削除ボタン
 		private void DeleteButton_Click(object sender, EventArgs e)
 		{
-			if (BushoListView.SelectedIndices.Count == 0)
+			int intIndex = ClerkListDialog.GetSelectedIndex(BushoListView, "部署、役職");
+			if (intIndex < 0)
 			{
-				MessageBox.Show("削除する部署、役職を選択してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;
 			}
-			int intIndex = BushoListView.SelectedIndices[0];
 			if (CommonClass.deleteBushoData(intIndex, MainForm.MainInstance.initialSettingData.DataDir))
 			{
 				CommonClass.WriteLog(MainForm.MainInstance.logWriter, "部署No." + bushoDataList[intIndex].intBushoNo + "を削除しました。");

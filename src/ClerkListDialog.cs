@@ -169,7 +169,7 @@ namespace sohomyno
 		}
 
 		// 一覧で選択された行の位置（選択されていない場合はメッセージを表示して -1）
-		private static int GetSelectedIndex(ListView listView, string strTarget)
+		public static int GetSelectedIndex(ListView listView, string strTarget)
 		{
 			if (listView.SelectedIndices.Count == 0)
 			{

@@ -20,15 +20,22 @@ namespace sohomyno
 			return strUsbDeviceInstanceID;
 		}
 
+		// フォルダを選択してテキストボックスに設定する
+		public static void SelectFolder(TextBox textBox)
+		{
+			FolderBrowserDialog fbDialog = new FolderBrowserDialog();
+			fbDialog.SelectedPath = textBox.Text;
+			if (fbDialog.ShowDialog() == DialogResult.OK)
+			{
+				textBox.Text = fbDialog.SelectedPath;
+			}
+			fbDialog.Dispose();
+		}
+
 		// データ保存先の参照ボタン
 		private void DataDirButton_Click(object sender, EventArgs e)
 		{
-			FolderBrowserDialog fbDialog = new FolderBrowserDialog();
-			if (fbDialog.ShowDialog() == DialogResult.OK)
-			{
-				DataDirTextBox.Text = fbDialog.SelectedPath;
-			}
-			fbDialog.Dispose();
+			SelectFolder(DataDirTextBox);
 		}
 
 		// 登録ボタン

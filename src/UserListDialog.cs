@@ -85,12 +85,11 @@ namespace sohomyno
 		private void UpdateButton_Click(object sender, EventArgs e)
 		{
 			MainForm mainForm = MainForm.MainInstance;
-			if (UserListView.SelectedIndices.Count == 0)
+			int intIndex = ClerkListDialog.GetSelectedIndex(UserListView, "利用者");
+			if (intIndex < 0)
 			{
-				MessageBox.Show("更新する利用者を選択してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;
 			}
-			int intIndex = UserListView.SelectedIndices[0];
 			UserDataClass userData = MakeUserData(userDataList[intIndex].intUserNo);
 			if (userData != null && CommonClass.updateUserData(userData, intIndex, mainForm.initialSettingData.DataDir))
 			{
@@ -110,12 +109,11 @@ namespace sohomyno
 		private void DeleteButton_Click(object sender, EventArgs e)
 		{
 			MainForm mainForm = MainForm.MainInstance;
-			if (UserListView.SelectedIndices.Count == 0)
+			int intIndex = ClerkListDialog.GetSelectedIndex(UserListView, "利用者");
+			if (intIndex < 0)
 			{
-				MessageBox.Show("削除する利用者を選択してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;
 			}
-			int intIndex = UserListView.SelectedIndices[0];
 			int intUserNo = userDataList[intIndex].intUserNo;
 			if (intUserNo == mainForm.loginUser.UserNo)
 			{

@@ -91,7 +91,7 @@ namespace sohomyno.Tests
 					Do("DeleteButton", "UserListView", "0"),
 					Rows("UserListView", rows, "CloseButton"));
 				Assert.Equal(new[] { "利用者名とパスワードを入力してください。", "利用者名とパスワードを入力してください。",
-					"更新する利用者を選択してください。", "ログイン中の利用者は削除できません。" }, d.Messages);
+					"利用者を選択してください。", "ログイン中の利用者は削除できません。" }, d.Messages);
 				Assert.Equal(new[] { "1|admin|○" }, rows);
 			}
 		}
