@@ -25,7 +25,6 @@ namespace sohomyno.Tests
 		public readonly string DataDir = Path.Combine(Path.GetTempPath(), "sohomyno-" + Guid.NewGuid().ToString("N"));
 		public readonly List<string> Messages = new List<string>();
 		public bool DebugMode = true;
-		public DialogResult MessageAnswer = DialogResult.Yes;
 		public MainForm Main;
 		readonly object oldDataDir;
 		Queue<Action<Form>> steps;
@@ -100,7 +99,7 @@ namespace sohomyno.Tests
 				if (form.GetType().Name == "MessageBoxForm")
 				{
 					Messages.Add((string)form.GetType().GetField("msgbox_text", ALL).GetValue(form));
-					form.DialogResult = MessageAnswer;
+					form.DialogResult = DialogResult.Yes;	// Yes to a question; the callers of an OK box ignore it
 					return;
 				}
 				top = form;
