@@ -377,6 +377,7 @@ namespace sohomyno
 			if (bInitialError)
 			{
 				Application.Exit();
+				return;
 			}
 			WelcomLabel.Text = "ようこそ" + loginUser.UserName + "さん";
 

@@ -39,6 +39,7 @@ namespace sohomyno.Tests
 		{
 			using (Driver d = new Driver())
 			{
+				File.Delete("\\clerkdata.dat");	// where DeleteOldClerkData would write with no data folder
 				d.Run(null,
 					Do("OKButton", "CompanyNameTextBox", "店", "CompanyNoTextBox", "", "AdminNameTextBox", "admin",
 						"PasswordTextBox", "pw", "ConfirmPasswordTextBox", "pw", "DataDirTextBox", d.DataDir),
@@ -48,6 +49,7 @@ namespace sohomyno.Tests
 				Assert.Equal(new[] { "すべての項目を入力してください。", "パスワードと確認用パスワードが一致しません。", "データ保存先のフォルダが存在しません。" }, d.Messages);
 				Assert.True(d.Main.bInitialError);
 				Assert.False(File.Exists(d.DataDir + "/setting.dat"));
+				Assert.False(File.Exists("\\clerkdata.dat"));
 			}
 		}
 
