@@ -13,7 +13,7 @@ namespace sohomyno
 		// 変更するボタン
 		private void OKButton_Click(object sender, EventArgs e)
 		{
-			if (PSCrypt.EncryptString(NowPasswordTextBox.Text, MainForm.INIT_KEY) != MainForm.MainInstance.loginUser.UserPass)
+			if (!PSCrypt.VerifyPassword(NowPasswordTextBox.Text, MainForm.MainInstance.loginUser.UserPass))
 			{
 				MessageBox.Show("現在のパスワードが違います。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;

@@ -224,8 +224,8 @@ namespace sohomyno
 				&& CommonClass.saveAllFamilyData(familyDataList.FindAll(delegate(FamilyDataClass fcFind) { return fcFind.intClerkNo != intClerkNo; }), DataDir))
 			{
 				CommonClass.WriteLog(MainForm.MainInstance.logWriter, "従業員No." + intClerkNo + "とその家族を削除しました。");
-				LoadClerkList();
 			}
+			LoadClerkList();
 		}
 
 		// 家族の追加ボタン
@@ -285,8 +285,8 @@ namespace sohomyno
 			if (CommonClass.saveAllFamilyData(familyDataList, DataDir))
 			{
 				CommonClass.WriteLog(MainForm.MainInstance.logWriter, "家族No." + familyData.intFamilyNo + "を削除しました。");
-				LoadFamilyList(familyData.intClerkNo);
 			}
+			LoadFamilyList(familyData.intClerkNo);
 		}
 	}
 }

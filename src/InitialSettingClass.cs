@@ -46,7 +46,7 @@ namespace sohomyno
         }
 
         /// <summary>
-        /// 管理者パスワード（暗号化）
+        /// 管理者パスワード（ソルト付きのハッシュ値）
         /// </summary>
         public String AdminPass
         {

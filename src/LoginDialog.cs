@@ -28,20 +28,27 @@ namespace sohomyno
 				return;
 			}
 
-			// 暗号化した利用者名とパスワードで利用者を探す
+			// 暗号化した利用者名とパスワードのハッシュ値で利用者を探す
 			string strUserName = PSCrypt.EncryptString(UserNameTextBox.Text, MainForm.INIT_KEY);
-			string strUserPass = PSCrypt.EncryptString(PasswordTextBox.Text, MainForm.INIT_KEY);
 			UserDataClass userData = userDataList.Find(
 				delegate(UserDataClass ucFind)
 				{
 					return Encoding.ASCII.GetString(ucFind.strUserName).TrimEnd('\0') == strUserName
-						&& Encoding.ASCII.GetString(ucFind.strUserPass).TrimEnd('\0') == strUserPass;
+						&& PSCrypt.VerifyPassword(PasswordTextBox.Text, Encoding.ASCII.GetString(ucFind.strUserPass).TrimEnd('\0'));
 				});
 			if (userData == null)
 			{
 				CommonClass.WriteLog(mainForm.logWriter, "ログインに失敗しました。");
 				MessageBox.Show("利用者名またはパスワードが違います。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;
+			}
+
+			// 以前の版が暗号化して保存したパスワードは、ハッシュ値にして保存し直す
+			string strUserPass = Encoding.ASCII.GetString(userData.strUserPass).TrimEnd('\0');
+			if (strUserPass.IndexOf(':') < 0)
+			{
+				strUserPass = PSCrypt.HashPassword(PasswordTextBox.Text);
+				CommonClass.changeUserPassword(userData.intUserNo, strUserPass, mainForm.initialSettingData.DataDir);
 			}
 
 			mainForm.loginUser.UserNo = userData.intUserNo;

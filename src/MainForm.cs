@@ -293,7 +293,7 @@ namespace sohomyno
 					initialSettingData.CompanyName = PSCrypt.EncryptString(initialSettingForm.CompanyNameTextBox.Text, INIT_KEY);
 					initialSettingData.CompanyNo = PSCrypt.EncryptString(initialSettingForm.CompanyNoTextBox.Text, INIT_KEY);
 					initialSettingData.AdminName = PSCrypt.EncryptString(initialSettingForm.AdminNameTextBox.Text, INIT_KEY);
-					initialSettingData.AdminPass = PSCrypt.EncryptString(initialSettingForm.PasswordTextBox.Text, INIT_KEY);
+					initialSettingData.AdminPass = PSCrypt.HashPassword(initialSettingForm.PasswordTextBox.Text);
 					initialSettingData.UsbDeviceInstanceID = PSCrypt.EncryptString(initialSettingForm.getUsbDeviceInstanceID(), INIT_KEY);
 					initialSettingData.DataDir = initialSettingForm.DataDirTextBox.Text;
 					initialSettingData.Email = "";
@@ -694,6 +694,7 @@ namespace sohomyno
 			}
 			CommonClass.WriteLog(logWriter, "初期設定画面が表示されました。");
 			string origDataDir = initialSettingData.DataDir;
+			Dictionary<string, string> movedFiles = new Dictionary<string, string>();	// 移動したファイル（移動先、移動元）
 			dr = asForm.ShowDialog();
 			if (dr == DialogResult.OK)
 			{
@@ -723,6 +724,7 @@ namespace sohomyno
 							chkFileName = filePaths[i].Substring(intPos);
 							destFile = initialSettingData.DataDir + "\\" + chkFileName;
 							File.Move(filePaths[i], destFile);
+							movedFiles.Add(destFile, filePaths[i]);
 						}
 						strInitDataDir = initialSettingData.DataDir;
 
@@ -738,6 +740,24 @@ namespace sohomyno
 				{
 					CommonClass.WriteLog(logWriter, ex.Message);
 					MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+
+					// 移動したファイルを元のデータ保存先へ戻し、初期設定ファイルのデータ保存先も元に戻す
+					try
+					{
+						foreach (KeyValuePair<string, string> movedFile in movedFiles)
+						{
+							File.Move(movedFile.Key, movedFile.Value);
+						}
+						initialSettingData.DataDir = origDataDir;
+						BinaryFormatter bfOrig = new BinaryFormatter();
+						FileStream fsOrig = new FileStream(origDataDir + "\\" + INITIAL_SETTING_FILE, FileMode.Create);
+						bfOrig.Serialize(fsOrig, initialSettingData);
+						fsOrig.Close();
+					}
+					catch (Exception exOrig)
+					{
+						CommonClass.WriteLog(logWriter, exOrig.Message);
+					}
 					asForm.Dispose();
 					Application.Exit();
 					return;
@@ -850,7 +870,7 @@ namespace sohomyno
 			if (dr == DialogResult.OK)
 			{
 				CommonClass.WriteLog(logWriter, "パスワード変更画面が、変更するボタンで閉じられました。");
-				loginUser.UserPass = PSCrypt.EncryptString(cpForm.NewPasswordTextBox.Text, INIT_KEY);
+				loginUser.UserPass = PSCrypt.HashPassword(cpForm.NewPasswordTextBox.Text);
 				if (CommonClass.changeUserPassword(loginUser.UserNo, loginUser.UserPass, initialSettingData.DataDir))
 				{
 					CommonClass.WriteLog(logWriter, "パスワードの変更を行い、利用者情報ファイルへ書き込みました。");
@@ -1022,6 +1042,7 @@ namespace sohomyno
 							MessageBox.Show("認証用USBメモリーが挿入されていないか、正しい認証用USBメモリーでないため、部署データの復号化に失敗しました。" + "\n" + "アプリケーションを終了します。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
 							cuForm.Dispose();
 							Application.Exit();
+							return;
 						}
 						bushoList.Add(bushoData);
 					}
@@ -1037,6 +1058,7 @@ namespace sohomyno
 						MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
 						cuForm.Dispose();
 						Application.Exit();
+						return;
 					}
 
 					// 暗号化して書き込む
@@ -1049,6 +1071,7 @@ namespace sohomyno
 						{
 							cuForm.Dispose();
 							Application.Exit();
+							return;
 						}
 					}
 
@@ -1069,6 +1092,7 @@ namespace sohomyno
 				{
 					cuForm.Dispose();
 					Application.Exit();
+					return;
 				}
 
 				// 従業員データを復号化する
@@ -1091,6 +1115,7 @@ namespace sohomyno
 							MessageBox.Show("認証用USBメモリーが挿入されていないか、正しい認証用USBメモリーでないため、従業員データの復号化に失敗しました。" + "\n" + "アプリケーションを終了します。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
 							cuForm.Dispose();
 							Application.Exit();
+							return;
 						}
 						if (orgClerkList[iLoopCount].bTaishokuFlg == 1)
 						{
@@ -1116,6 +1141,7 @@ namespace sohomyno
 						MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
 						cuForm.Dispose();
 						Application.Exit();
+						return;
 					}
 
 					// 暗号化して書き込む
@@ -1140,6 +1166,7 @@ namespace sohomyno
 						{
 							cuForm.Dispose();
 							Application.Exit();
+							return;
 						}
 					}
 
@@ -1160,6 +1187,7 @@ namespace sohomyno
 				{
 					cuForm.Dispose();
 					Application.Exit();
+					return;
 				}
 
 				// 家族データを復号化する
@@ -1183,6 +1211,7 @@ namespace sohomyno
 							MessageBox.Show("認証用USBメモリーが挿入されていないか、正しい認証用USBメモリーでないため、家族データの復号化に失敗しました。" + "\n" + "アプリケーションを終了します。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
 							cuForm.Dispose();
 							Application.Exit();
+							return;
 						}
 						familyList.Add(familyDataLoop);
 					}
@@ -1198,6 +1227,7 @@ namespace sohomyno
 						MessageBox.Show(ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
 						cuForm.Dispose();
 						Application.Exit();
+						return;
 					}
 
 					// 暗号化して書き込む
@@ -1217,6 +1247,7 @@ namespace sohomyno
 					{
 						cuForm.Dispose();
 						Application.Exit();
+						return;
 					}
 
 					// 退避させたファイルを削除
@@ -1236,6 +1267,7 @@ namespace sohomyno
 				{
 					cuForm.Dispose();
 					Application.Exit();
+					return;
 				}
 
 				// 認証用USBメモリーを変更

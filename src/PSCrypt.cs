@@ -59,6 +59,41 @@ namespace sohomyno
         }
 
         /// <summary>
+        /// パスワードをソルト付きのハッシュ値にする（PBKDF2、"ソルト:ハッシュ値" の Base64）
+        /// </summary>
+        public static string HashPassword(string password)
+        {
+            byte[] bSalt = new byte[16];
+            using (RandomNumberGenerator rng = RandomNumberGenerator.Create())
+            {
+                rng.GetBytes(bSalt);
+            }
+            return HashPassword(password, bSalt);
+        }
+
+        /// <summary>
+        /// パスワードが保存されたハッシュ値と一致するか確認する
+        /// （以前の版が INIT_KEY で暗号化して保存したパスワードとも比較できる）
+        /// </summary>
+        public static bool VerifyPassword(string password, string hashed)
+        {
+            int intPos = hashed.IndexOf(':');
+            if (intPos < 0)
+            {
+                return EncryptString(password, MainForm.INIT_KEY) == hashed;
+            }
+            return HashPassword(password, Convert.FromBase64String(hashed.Substring(0, intPos))) == hashed;
+        }
+
+        private static string HashPassword(string password, byte[] salt)
+        {
+            using (Rfc2898DeriveBytes pbkdf2 = new Rfc2898DeriveBytes(password, salt, 10000, HashAlgorithmName.SHA256))
+            {
+                return Convert.ToBase64String(salt) + ":" + Convert.ToBase64String(pbkdf2.GetBytes(32));
+            }
+        }
+
+        /// <summary>
         /// パスワードとSALTから鍵と初期化ベクトルを作る
         /// （SALT は6バイトのため Rfc2898DeriveBytes は使わず SHA-256 で求める）
         /// </summary>

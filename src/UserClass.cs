@@ -18,7 +18,7 @@ namespace sohomyno
         private String strUserName;
 
         /// <summary>
-        /// パスワード（暗号化）
+        /// パスワード（ソルト付きのハッシュ値）
         /// </summary>
         private String strUserPass;
 

@@ -19,7 +19,7 @@ namespace sohomyno
         public Byte[] strUserName;
 
         /// <summary>
-        /// パスワード（暗号化）
+        /// パスワード（ソルト付きのハッシュ値）
         /// </summary>
         public Byte[] strUserPass;
 

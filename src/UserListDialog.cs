@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Text;
 using System.Windows.Forms;
 
 namespace sohomyno
@@ -60,7 +61,7 @@ namespace sohomyno
 			UserDataClass userData = new UserDataClass();
 			userData.intUserNo = intUserNo;
 			userData.strUserName = PSCrypt.EncryptBytes(UserNameTextBox.Text, MainForm.INIT_KEY, 128);
-			userData.strUserPass = PSCrypt.EncryptBytes(PasswordTextBox.Text, MainForm.INIT_KEY, 128);
+			userData.strUserPass = Encoding.ASCII.GetBytes(PSCrypt.HashPassword(PasswordTextBox.Text).PadRight(128, '\0'));
 			userData.bAdminFlg = (byte)(AdminCheckBox.Checked ? 1 : 0);
 			return userData;
 		}
@@ -97,7 +98,7 @@ namespace sohomyno
 				if (userData.intUserNo == mainForm.loginUser.UserNo)
 				{
 					mainForm.loginUser.UserName = UserNameTextBox.Text;
-					mainForm.loginUser.UserPass = PSCrypt.EncryptString(PasswordTextBox.Text, MainForm.INIT_KEY);
+					mainForm.loginUser.UserPass = Encoding.ASCII.GetString(userData.strUserPass).TrimEnd('\0');
 					mainForm.loginUser.AdminFlg = AdminCheckBox.Checked;
 				}
 				CommonClass.WriteLog(mainForm.logWriter, "利用者No." + userData.intUserNo + "を更新しました。");

@@ -183,6 +183,20 @@ namespace sohomyno.Tests
 				Login("admin", "adminpass"));
 		}
 
+		/// <summary>The password of userdata.dat's first record, as the file holds it.</summary>
+		public string StoredPass
+		{
+			get { return Encoding.ASCII.GetString(File.ReadAllBytes(DataDir + "/userdata.dat"), 132, 128).TrimEnd('\0'); }
+			set
+			{
+				using (FileStream fs = File.OpenWrite(DataDir + "/userdata.dat"))
+				{
+					fs.Seek(132, SeekOrigin.Begin);
+					fs.Write(Encoding.ASCII.GetBytes(value.PadRight(128, '\0')), 0, 128);
+				}
+			}
+		}
+
 		public InitialSettingClass Setting
 		{
 			get

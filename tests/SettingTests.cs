@@ -36,6 +36,17 @@ namespace sohomyno.Tests
 			{
 				d.Setup();
 				AddData(d);
+				// the new folder holds a file named as the last one to move: the move fails and everything goes back
+				string takenDir = d.DataDir + "-taken";
+				Directory.CreateDirectory(takenDir);
+				string[] files = Directory.GetFiles(d.DataDir);
+				File.WriteAllText(takenDir + "/" + Path.GetFileName(files[files.Length - 1]), "");
+				d.Run(m => Call(m, "AdminSetting"), Login("admin", "adminpass"), Do("OKButton", "DataDirTextBox", takenDir));
+				Directory.Delete(takenDir, true);
+				Assert.Single(d.Messages);
+				Assert.Equal(d.DataDir, d.Setting.DataDir);
+				Assert.Equal(DATA, MyNumbers(d));
+
 				string newDir = d.DataDir + "/moved";
 				Directory.CreateDirectory(newDir);
 				string shown = null;
@@ -101,6 +112,17 @@ namespace sohomyno.Tests
 				Assert.StartsWith("認証用USBメモリーの変更をキャンセルしました。", d.Messages[1]);
 				Assert.Equal(PSCrypt.EncryptString("", MainForm.INIT_KEY), d.Setting.UsbDeviceInstanceID);
 				Assert.Equal(DATA, MyNumbers(d));
+
+				// the records are not under the settings' stick: the change ends and leaves the files as they are
+				setting = d.Setting;
+				setting.UsbDeviceInstanceID = PSCrypt.EncryptString("OTHER-STICK", MainForm.INIT_KEY);
+				d.Setting = setting;
+				byte[] busho = File.ReadAllBytes(d.DataDir + "/bushodata.dat");
+				d.Run(m => Call(m, "ChangeUSBMemory"), Login("admin", "adminpass"), Do("OKButton"));
+				Assert.Single(d.Messages);
+				Assert.Contains("部署データの復号化に失敗しました。", d.Messages[0]);
+				Assert.Equal(busho, File.ReadAllBytes(d.DataDir + "/bushodata.dat"));
+				Assert.Equal(setting.UsbDeviceInstanceID, d.Setting.UsbDeviceInstanceID);
 			}
 		}
 

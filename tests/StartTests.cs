@@ -27,6 +27,7 @@ namespace sohomyno.Tests
 				Assert.Equal("ようこそ管理者さん", welcome);
 				Assert.Equal(261, new FileInfo(d.DataDir + "/userdata.dat").Length);
 				Assert.Equal("テスト商店", PSCrypt.DecryptString(d.Setting.CompanyName, MainForm.INIT_KEY));
+				Assert.NotEqual(PSCrypt.EncryptString("pw", MainForm.INIT_KEY), d.Setting.AdminPass);
 				using (RegistryKey key = Registry.CurrentUser.OpenSubKey("SOFTWARE\\JalbeLix\\sohomyno"))
 				{
 					Assert.Equal(d.DataDir, key.GetValue("DataDir"));
@@ -59,12 +60,14 @@ namespace sohomyno.Tests
 			using (Driver d = new Driver())
 			{
 				d.Setup();
+				d.StoredPass = PSCrypt.EncryptString("adminpass", MainForm.INIT_KEY);	// as earlier versions stored it
 				string welcome = null, title = null;
 				d.Run(m => { welcome = Welcome(m); title = m.Text; },
 					Login("admin", ""), Login("admin", "wrong"), Login("admin", "adminpass"));
 				Assert.Equal(new[] { "利用者名とパスワードを入力してください。", "利用者名またはパスワードが違います。" }, d.Messages);
 				Assert.Equal("ようこそadminさん", welcome);
 				Assert.Equal("小さな会社やお店のマイナンバー管理 - 試用版【残り14日】", title);
+				Assert.NotEqual(PSCrypt.EncryptString("adminpass", MainForm.INIT_KEY), d.StoredPass);
 
 				d.Run(null, Do("CancelButton1"));
 				Assert.True(d.Main.bInitialError);

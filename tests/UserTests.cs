@@ -73,7 +73,8 @@ namespace sohomyno.Tests
 					Do("CloseButton"));
 				Assert.Equal("ようこそbossさん", welcome);
 				Assert.False(adminButton);
-				Assert.Equal(PSCrypt.EncryptString("bosspass", MainForm.INIT_KEY), d.Main.loginUser.UserPass);
+				Assert.Equal(d.StoredPass, d.Main.loginUser.UserPass);
+				Assert.NotEqual(PSCrypt.EncryptString("bosspass", MainForm.INIT_KEY), d.StoredPass);
 			}
 		}
 
@@ -107,6 +108,7 @@ namespace sohomyno.Tests
 				d.Run(null, Login("admin", "adminpass"), Login("admin", "newpass"));
 				Assert.Equal(new[] { "利用者名またはパスワードが違います。" }, d.Messages);
 				Assert.False(d.Main.bInitialError);
+				Assert.NotEqual(PSCrypt.EncryptString("newpass", MainForm.INIT_KEY), d.StoredPass);
 			}
 		}
 
