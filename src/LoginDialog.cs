@@ -45,7 +45,7 @@ namespace sohomyno
 
 			// 以前の版が暗号化して保存したパスワードは、ハッシュ値にして保存し直す
 			string strUserPass = Encoding.ASCII.GetString(userData.strUserPass).TrimEnd('\0');
-			if (strUserPass.IndexOf(':') < 0)
+			if (!PSCrypt.IsHashedPassword(strUserPass))
 			{
 				strUserPass = PSCrypt.HashPassword(PasswordTextBox.Text);
 				CommonClass.changeUserPassword(userData.intUserNo, strUserPass, mainForm.initialSettingData.DataDir);

@@ -77,12 +77,19 @@ namespace sohomyno
         /// </summary>
         public static bool VerifyPassword(string password, string hashed)
         {
-            int intPos = hashed.IndexOf(':');
-            if (intPos < 0)
+            if (!IsHashedPassword(hashed))
             {
                 return EncryptString(password, MainForm.INIT_KEY) == hashed;
             }
-            return HashPassword(password, Convert.FromBase64String(hashed.Substring(0, intPos))) == hashed;
+            return HashPassword(password, Convert.FromBase64String(hashed.Substring(0, hashed.IndexOf(':')))) == hashed;
+        }
+
+        /// <summary>
+        /// 保存されたパスワードがハッシュ値か（以前の版の暗号文字列でないか）を返す
+        /// </summary>
+        public static bool IsHashedPassword(string stored)
+        {
+            return stored.IndexOf(':') >= 0;
         }
 
         private static string HashPassword(string password, byte[] salt)
