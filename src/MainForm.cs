@@ -153,9 +153,10 @@ namespace sohomyno
 				{
 					BinaryFormatter bfCheck = new BinaryFormatter();
 					bfCheck.Binder = new InitialSettingBinder();
-					FileStream fsCheck = new FileStream(strInitDataDir + "\\" + INITIAL_SETTING_FILE, FileMode.Open);
-					initialSettingData = (InitialSettingClass)bfCheck.Deserialize(fsCheck);
-					fsCheck.Close();
+					using (FileStream fsCheck = new FileStream(strInitDataDir + "\\" + INITIAL_SETTING_FILE, FileMode.Open))
+					{
+						initialSettingData = (InitialSettingClass)bfCheck.Deserialize(fsCheck);
+					}
 				}
 				catch (Exception ex)
 				{
@@ -310,9 +311,10 @@ namespace sohomyno
 						rkApp2.Close();
 
 						BinaryFormatter bf = new BinaryFormatter();
-						FileStream fs = new FileStream(initialSettingForm.DataDirTextBox.Text + "\\" + INITIAL_SETTING_FILE, FileMode.Create);
-						bf.Serialize(fs, initialSettingData);
-						fs.Close();
+						using (FileStream fs = new FileStream(initialSettingForm.DataDirTextBox.Text + "\\" + INITIAL_SETTING_FILE, FileMode.Create))
+						{
+							bf.Serialize(fs, initialSettingData);
+						}
 						CommonClass.WriteLog(logWriter, "初期設定ファイルを正常に作成できました。");
 					}
 					catch (Exception ex)
@@ -707,9 +709,10 @@ namespace sohomyno
 				try
 				{
 					BinaryFormatter bf = new BinaryFormatter();
-					FileStream fs = new FileStream(strInitDataDir + "\\setting.dat", FileMode.Create);
-					bf.Serialize(fs, initialSettingData);
-					fs.Close();
+					using (FileStream fs = new FileStream(strInitDataDir + "\\setting.dat", FileMode.Create))
+					{
+						bf.Serialize(fs, initialSettingData);
+					}
 					CommonClass.WriteLog(logWriter, "初期設定ファイルに書き込みが完了しました。");
 
 					// データ保存先が変更された場合は、各ファイルをデータ保存先へ移動する
@@ -750,9 +753,10 @@ namespace sohomyno
 						}
 						initialSettingData.DataDir = origDataDir;
 						BinaryFormatter bfOrig = new BinaryFormatter();
-						FileStream fsOrig = new FileStream(origDataDir + "\\" + INITIAL_SETTING_FILE, FileMode.Create);
-						bfOrig.Serialize(fsOrig, initialSettingData);
-						fsOrig.Close();
+						using (FileStream fsOrig = new FileStream(origDataDir + "\\" + INITIAL_SETTING_FILE, FileMode.Create))
+						{
+							bfOrig.Serialize(fsOrig, initialSettingData);
+						}
 					}
 					catch (Exception exOrig)
 					{
@@ -1160,7 +1164,7 @@ namespace sohomyno
 						{
 							newClerkData.bTaishokuFlg = 0;
 						}
-						newClerkData.strTaishokubi = Encoding.ASCII.GetBytes(clerkList[iLoopCount].Taishokubi.ToShortDateString());
+						newClerkData.strTaishokubi = Encoding.ASCII.GetBytes(clerkList[iLoopCount].Taishokubi.ToShortDateString().PadRight(10));
 
 						if (!CommonClass.saveClerkData(newClerkData, MainInstance.initialSettingData.DataDir))
 						{
@@ -1276,9 +1280,10 @@ namespace sohomyno
 				try
 				{
 					BinaryFormatter bf = new BinaryFormatter();
-					FileStream fs = new FileStream(strInitDataDir + "\\setting.dat", FileMode.Create);
-					bf.Serialize(fs, initialSettingData);
-					fs.Close();
+					using (FileStream fs = new FileStream(strInitDataDir + "\\setting.dat", FileMode.Create))
+					{
+						bf.Serialize(fs, initialSettingData);
+					}
 					CommonClass.WriteLog(logWriter, "初期設定ファイルに書き込みが完了しました。");
 					MessageBox.Show("認証用USBメモリーを変更しました。" + "\n" + "以後はこのUSBメモリーが認証用USBメモリーとなり、以前の物は認証用USBメモリーとして使用できませんのでご注意ください。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Information);
 				}

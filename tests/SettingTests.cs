@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -112,6 +114,21 @@ namespace sohomyno.Tests
 				Assert.StartsWith("認証用USBメモリーの変更をキャンセルしました。", d.Messages[1]);
 				Assert.Equal(PSCrypt.EncryptString("", MainForm.INIT_KEY), d.Setting.UsbDeviceInstanceID);
 				Assert.Equal(DATA, MyNumbers(d));
+
+				// where the short date is under 10 characters (en-US 1/5/2026), each employee record keeps its width
+				CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+				Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+				try
+				{
+					d.Run(m => { Call(m, "ClerkRegist"); Call(m, "ChangeUSBMemory"); }, Login("admin", "adminpass"),
+						Do("ClerkAddButton", "ClerkNameTextBox", "佐藤", "MyNumberTextBox", "345678901234", "TaishokubiDateTimePicker", "1/5/2026"),
+						Do("CloseButton"), Do("OKButton"));
+				}
+				finally
+				{
+					Thread.CurrentThread.CurrentCulture = culture;
+				}
+				Assert.Equal(2 * 211, new FileInfo(d.DataDir + "/clerkdata.dat").Length);
 
 				// the records are not under the settings' stick: the change ends and leaves the files as they are
 				setting = d.Setting;
