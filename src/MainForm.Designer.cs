@@ -19,7 +19,7 @@ namespace sohomyno
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
 			this.ChangeUSBMemoryButton = new System.Windows.Forms.Button();
 			this.BushoRegistButton = new System.Windows.Forms.Button();
-			this.BuckupButton = new System.Windows.Forms.Button();
+			this.BackupButton = new System.Windows.Forms.Button();
 			this.ClerkRegistButton = new System.Windows.Forms.Button();
 			this.UserRegistButton = new System.Windows.Forms.Button();
 			this.AdminSettingButton = new System.Windows.Forms.Button();
@@ -41,14 +41,14 @@ namespace sohomyno
 			this.MyNoDispToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.ChangePasswordToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.HelpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.OperatingGuidToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.OperatingGuideToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
 			this.RegistLicenseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
 			this.UpdateToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
 			this.VersionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.WelcomLabel = new System.Windows.Forms.Label();
+			this.WelcomeLabel = new System.Windows.Forms.Label();
 			this.PaymentToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.groupBox1.SuspendLayout();
 			this.groupBox2.SuspendLayout();
@@ -59,7 +59,7 @@ namespace sohomyno
 			// 
 			this.groupBox1.Controls.Add(this.ChangeUSBMemoryButton);
 			this.groupBox1.Controls.Add(this.BushoRegistButton);
-			this.groupBox1.Controls.Add(this.BuckupButton);
+			this.groupBox1.Controls.Add(this.BackupButton);
 			this.groupBox1.Controls.Add(this.ClerkRegistButton);
 			this.groupBox1.Controls.Add(this.UserRegistButton);
 			this.groupBox1.Controls.Add(this.AdminSettingButton);
@@ -90,15 +90,15 @@ namespace sohomyno
 			this.BushoRegistButton.UseVisualStyleBackColor = true;
 			this.BushoRegistButton.Click += new System.EventHandler(this.BushoRegistButton_Click);
 			// 
-			// BuckupButton
+			// BackupButton
 			// 
-			this.BuckupButton.Location = new System.Drawing.Point(15, 214);
-			this.BuckupButton.Name = "BuckupButton";
-			this.BuckupButton.Size = new System.Drawing.Size(250, 40);
-			this.BuckupButton.TabIndex = 4;
-			this.BuckupButton.Text = "バックアップを行う(&B)";
-			this.BuckupButton.UseVisualStyleBackColor = true;
-			this.BuckupButton.Click += new System.EventHandler(this.BuckupButton_Click);
+			this.BackupButton.Location = new System.Drawing.Point(15, 214);
+			this.BackupButton.Name = "BackupButton";
+			this.BackupButton.Size = new System.Drawing.Size(250, 40);
+			this.BackupButton.TabIndex = 4;
+			this.BackupButton.Text = "バックアップを行う(&B)";
+			this.BackupButton.UseVisualStyleBackColor = true;
+			this.BackupButton.Click += new System.EventHandler(this.BackupButton_Click);
 			// 
 			// ClerkRegistButton
 			// 
@@ -282,7 +282,7 @@ namespace sohomyno
 			// HelpToolStripMenuItem
 			// 
 			this.HelpToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.OperatingGuidToolStripMenuItem,
+			this.OperatingGuideToolStripMenuItem,
 			this.toolStripSeparator1,
 			this.PaymentToolStripMenuItem,
 			this.RegistLicenseToolStripMenuItem,
@@ -294,12 +294,12 @@ namespace sohomyno
 			this.HelpToolStripMenuItem.Size = new System.Drawing.Size(91, 23);
 			this.HelpToolStripMenuItem.Text = "ヘルプ(&H)";
 			// 
-			// OperatingGuidToolStripMenuItem
+			// OperatingGuideToolStripMenuItem
 			// 
-			this.OperatingGuidToolStripMenuItem.Name = "OperatingGuidToolStripMenuItem";
-			this.OperatingGuidToolStripMenuItem.Size = new System.Drawing.Size(317, 24);
-			this.OperatingGuidToolStripMenuItem.Text = "操作ガイド(&O)";
-			this.OperatingGuidToolStripMenuItem.Click += new System.EventHandler(this.OperatingGuidToolStripMenuItem_Click);
+			this.OperatingGuideToolStripMenuItem.Name = "OperatingGuideToolStripMenuItem";
+			this.OperatingGuideToolStripMenuItem.Size = new System.Drawing.Size(317, 24);
+			this.OperatingGuideToolStripMenuItem.Text = "操作ガイド(&O)";
+			this.OperatingGuideToolStripMenuItem.Click += new System.EventHandler(this.OperatingGuideToolStripMenuItem_Click);
 			// 
 			// toolStripSeparator1
 			// 
@@ -337,14 +337,14 @@ namespace sohomyno
 			this.VersionToolStripMenuItem.Text = "バージョン情報(&V)...";
 			this.VersionToolStripMenuItem.Click += new System.EventHandler(this.VersionToolStripMenuItem_Click);
 			// 
-			// WelcomLabel
+			// WelcomeLabel
 			// 
-			this.WelcomLabel.AutoSize = true;
-			this.WelcomLabel.Location = new System.Drawing.Point(16, 33);
-			this.WelcomLabel.Name = "WelcomLabel";
-			this.WelcomLabel.Size = new System.Drawing.Size(141, 19);
-			this.WelcomLabel.TabIndex = 5;
-			this.WelcomLabel.Text = "ようこそ、○○さん";
+			this.WelcomeLabel.AutoSize = true;
+			this.WelcomeLabel.Location = new System.Drawing.Point(16, 33);
+			this.WelcomeLabel.Name = "WelcomeLabel";
+			this.WelcomeLabel.Size = new System.Drawing.Size(141, 19);
+			this.WelcomeLabel.TabIndex = 5;
+			this.WelcomeLabel.Text = "ようこそ、○○さん";
 			// 
 			// PaymentToolStripMenuItem
 			// 
@@ -359,7 +359,7 @@ namespace sohomyno
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.CancelButton = this.EndButton;
 			this.ClientSize = new System.Drawing.Size(608, 389);
-			this.Controls.Add(this.WelcomLabel);
+			this.Controls.Add(this.WelcomeLabel);
 			this.Controls.Add(this.EndButton);
 			this.Controls.Add(this.groupBox2);
 			this.Controls.Add(this.groupBox1);
@@ -407,16 +407,16 @@ namespace sohomyno
 		private System.Windows.Forms.ToolStripMenuItem ChangePasswordToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem HelpToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem VersionToolStripMenuItem;
-		private System.Windows.Forms.Button BuckupButton;
+		private System.Windows.Forms.Button BackupButton;
 		private System.Windows.Forms.ToolStripMenuItem RegistLicenseToolStripMenuItem;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
-		private System.Windows.Forms.Label WelcomLabel;
+		private System.Windows.Forms.Label WelcomeLabel;
 		private System.Windows.Forms.ToolStripMenuItem UpdateToolStripMenuItem;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
 		private System.Windows.Forms.ToolStripMenuItem BackupToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem ChangeUSBMemoryToolStripMenuItem;
 		private System.Windows.Forms.Button ChangeUSBMemoryButton;
-		private System.Windows.Forms.ToolStripMenuItem OperatingGuidToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem OperatingGuideToolStripMenuItem;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
 		private System.Windows.Forms.ToolStripMenuItem PaymentToolStripMenuItem;
 	}

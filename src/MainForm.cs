@@ -29,7 +29,7 @@ namespace sohomyno
 		public const string LICENSE_FILE = "sohomyno.lic";
 		public const string LOG_DIR = ".\\log";
 		public const string JALBELIX_URL = "http://sohomyno.example/";
-		public const string OPERATION_GUID_URL = "http://sohomyno.example/operation.html";
+		public const string OPERATION_GUIDE_URL = "http://sohomyno.example/operation.html";
 		public const string PAYMENT_URL = "http://sohomyno.example/payment.html";
 		public const int MAX_TRIAL_DAYS = 14;
 		private const string VERSION_FILE = "version.txt";
@@ -258,7 +258,7 @@ namespace sohomyno
 						BushoRegistButton.Enabled = false;
 						UserRegistButton.Enabled = false;
 						ClerkRegistButton.Enabled = false;
-						BuckupButton.Enabled = false;
+						BackupButton.Enabled = false;
 						ChangeUSBMemoryButton.Enabled = false;
 
 						KanrishaToolStripMenuItem.Enabled = false;
@@ -274,7 +274,7 @@ namespace sohomyno
 					ClerkRegistButton.Enabled = false;
 					MyNoDispButton.Enabled = false;
 					ChangePasswordButton.Enabled = false;
-					BuckupButton.Enabled = false;
+					BackupButton.Enabled = false;
 
 					KanrishaToolStripMenuItem.Enabled = false;
 					UserToolStripMenuItem.Enabled = false;
@@ -381,7 +381,7 @@ namespace sohomyno
 				Application.Exit();
 				return;
 			}
-			WelcomLabel.Text = "ようこそ" + loginUser.UserName + "さん";
+			WelcomeLabel.Text = "ようこそ" + loginUser.UserName + "さん";
 
 			// 退社後7年以上の従業員データを削除する
 			if (!DeleteOldClerkData())
@@ -608,9 +608,9 @@ namespace sohomyno
 		}
 
 		// 操作ガイド、ヘルプURLへ遷移する
-		private void OperatingGuidToolStripMenuItem_Click(object sender, EventArgs e)
+		private void OperatingGuideToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			System.Diagnostics.Process.Start(OPERATION_GUID_URL);
+			System.Diagnostics.Process.Start(OPERATION_GUIDE_URL);
 		}
 
 		// ライセンス料のお支払い方法へ遷移する
@@ -665,7 +665,7 @@ namespace sohomyno
 		}
 
 		// バックアップボタン
-		private void BuckupButton_Click(object sender, EventArgs e)
+		private void BackupButton_Click(object sender, EventArgs e)
 		{
 			Backup();
 		}
@@ -788,7 +788,7 @@ namespace sohomyno
 
 			CommonClass.WriteLog(logWriter, "利用者登録画面が表示されました。");
 			ulForm.ShowDialog();
-			WelcomLabel.Text = "ようこそ" + loginUser.UserName + "さん";
+			WelcomeLabel.Text = "ようこそ" + loginUser.UserName + "さん";
 			if (! loginUser.AdminFlg)
 			{
 				AdminSettingButton.Enabled = false;

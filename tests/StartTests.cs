@@ -11,7 +11,7 @@ namespace sohomyno.Tests
 	{
 		static string Welcome(MainForm main)
 		{
-			return ((Label)Field(main, "WelcomLabel")).Text;
+			return ((Label)Field(main, "WelcomeLabel")).Text;
 		}
 
 		[Fact]

@@ -30,7 +30,7 @@ namespace sohomyno.Tests
 				Assert.Empty(d.Messages);
 
 				string welcome = null;
-				d.Run(m => welcome = ((Label)Field(m, "WelcomLabel")).Text, Login("suzuki", "pw2"));
+				d.Run(m => welcome = ((Label)Field(m, "WelcomeLabel")).Text, Login("suzuki", "pw2"));
 				Assert.Equal("ようこそsuzukiさん", welcome);
 			}
 		}
@@ -66,7 +66,7 @@ namespace sohomyno.Tests
 				d.Run(m =>
 				{
 					Call(m, "UserRegist");
-					welcome = ((Label)Field(m, "WelcomLabel")).Text;
+					welcome = ((Label)Field(m, "WelcomeLabel")).Text;
 					adminButton = ((Button)Field(m, "UserRegistButton")).Enabled;
 				}, Login("admin", "adminpass"),
 					Do("UpdateButton", "UserListView", "0", "UserNameTextBox", "boss", "PasswordTextBox", "bosspass", "AdminCheckBox", "0"),
