@@ -82,7 +82,7 @@ namespace sohomyno
 				{
 					ListViewItem item = new ListViewItem(familyDataList[i].intFamilyNo.ToString());
 					item.SubItems.Add(PSCrypt.DecryptBytes(familyDataList[i].strFamilyName, Key));
-					item.SubItems.Add(CommonClass.GetFamilyKubunNo(familyDataList[i].intKubun));
+					item.SubItems.Add(CommonClass.GetFamilyKubunStr(familyDataList[i].intKubun));
 					item.Tag = i;
 					FamilyListView.Items.Add(item);
 				}
@@ -115,7 +115,7 @@ namespace sohomyno
 			}
 			FamilyDataClass familyData = familyDataList[(int)FamilyListView.SelectedItems[0].Tag];
 			FamilyNameTextBox.Text = PSCrypt.DecryptBytes(familyData.strFamilyName, Key);
-			KubunComboBox.SelectedItem = CommonClass.GetFamilyKubunNo(familyData.intKubun);
+			KubunComboBox.SelectedItem = CommonClass.GetFamilyKubunStr(familyData.intKubun);
 			FamilyMyNumberTextBox.Text = PSCrypt.DecryptBytes(familyData.strMyNumber, Key);
 		}
 
@@ -162,7 +162,7 @@ namespace sohomyno
 			FamilyDataClass familyData = new FamilyDataClass();
 			familyData.intFamilyNo = intFamilyNo;
 			familyData.intClerkNo = intClerkNo;
-			familyData.intKubun = CommonClass.GetFamilyKubunStr((string)KubunComboBox.SelectedItem);
+			familyData.intKubun = CommonClass.GetFamilyKubunNo((string)KubunComboBox.SelectedItem);
 			familyData.strFamilyName = PSCrypt.EncryptBytes(FamilyNameTextBox.Text, Key, 128);
 			familyData.strMyNumber = PSCrypt.EncryptBytes(FamilyMyNumberTextBox.Text, Key, 64);
 			return familyData;

@@ -40,7 +40,7 @@ namespace sohomyno
 						ListViewItem familyItem = new ListViewItem("");
 						familyItem.SubItems.Add("");
 						familyItem.SubItems.Add(PSCrypt.DecryptBytes(familyData.strFamilyName, initialSettingData.UsbDeviceInstanceID));
-						familyItem.SubItems.Add(CommonClass.GetFamilyKubunNo(familyData.intKubun));
+						familyItem.SubItems.Add(CommonClass.GetFamilyKubunStr(familyData.intKubun));
 						familyItem.SubItems.Add(PSCrypt.DecryptBytes(familyData.strMyNumber, initialSettingData.UsbDeviceInstanceID));
 						MyNoListView.Items.Add(familyItem);
 					}

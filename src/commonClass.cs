@@ -950,7 +950,7 @@ namespace sohomyno
         /// </summary>
         /// <param name="strKubun">世帯区分（文字列）</param>
         /// <returns></returns>
-        public static int GetFamilyKubunStr(string strKubun)
+        public static int GetFamilyKubunNo(string strKubun)
         {
             switch (strKubun)
             {
@@ -972,7 +972,7 @@ namespace sohomyno
         /// </summary>
         /// <param name="intKubun">世帯区分(数字)</param>
         /// <returns></returns>
-        public static string GetFamilyKubunNo(int intKubun)
+        public static string GetFamilyKubunStr(int intKubun)
         {
             switch (intKubun)
             {
@@ -1118,7 +1118,7 @@ namespace sohomyno
         public static string ReadUSBDeviceInstanceID()
         {
             string strDevice;
-            string strDecrypted = "";
+            string strEncrypted = "";
             bool bSign = false;
             bool bUsbInsert = false;
 
@@ -1134,14 +1134,14 @@ namespace sohomyno
             if ((bSign == true) && (bUsbInsert != false))
             {
                 //暗号化した文字列
-                strDecrypted = PSCrypt.EncryptString(strDevice, MainForm.INIT_KEY);
+                strEncrypted = PSCrypt.EncryptString(strDevice, MainForm.INIT_KEY);
             }
             else
             {
-                strDecrypted = "";
+                strEncrypted = "";
             }
 
-            return strDecrypted;
+            return strEncrypted;
         } //ReadUSBDeviceInstanceID
     } //CommonClass
 }
