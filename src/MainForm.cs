@@ -709,7 +709,7 @@ namespace sohomyno
 				try
 				{
 					BinaryFormatter bf = new BinaryFormatter();
-					using (FileStream fs = new FileStream(strInitDataDir + "\\setting.dat", FileMode.Create))
+					using (FileStream fs = new FileStream(strInitDataDir + "\\" + INITIAL_SETTING_FILE, FileMode.Create))
 					{
 						bf.Serialize(fs, initialSettingData);
 					}
@@ -966,8 +966,7 @@ namespace sohomyno
 							if (CommonClass.deleteClerkData(delClerkList[intCnt].FileIndex, MainInstance.initialSettingData.DataDir))
 							{
 								// 該当する家族情報を削除：対象従業員番号に該当しない家族情報のみ残して、ファイル作り直し
-								List<FamilyDataClass> sortFamilyDataList = new List<FamilyDataClass>();
-								sortFamilyDataList = familyDataList.FindAll(
+								List<FamilyDataClass> sortFamilyDataList = familyDataList.FindAll(
 									delegate(FamilyDataClass fcFind)
 									{
 										return (fcFind.intClerkNo != delClerkList[intCnt].ClerkNo);
@@ -1129,8 +1128,7 @@ namespace sohomyno
 						{
 							clerkData.TaishokuFlg = false;
 						}
-						string strTmp = Encoding.ASCII.GetString(orgClerkList[iLoopCount].strTaishokubi);
-						clerkData.Taishokubi = DateTime.Parse(strTmp);
+						clerkData.Taishokubi = DateTime.Parse(Encoding.ASCII.GetString(orgClerkList[iLoopCount].strTaishokubi));
 						clerkList.Add(clerkData);
 					}
 
@@ -1280,7 +1278,7 @@ namespace sohomyno
 				try
 				{
 					BinaryFormatter bf = new BinaryFormatter();
-					using (FileStream fs = new FileStream(strInitDataDir + "\\setting.dat", FileMode.Create))
+					using (FileStream fs = new FileStream(strInitDataDir + "\\" + INITIAL_SETTING_FILE, FileMode.Create))
 					{
 						bf.Serialize(fs, initialSettingData);
 					}

@@ -907,9 +907,7 @@ namespace sohomyno
                 if (d.Name.IndexOf(":") < 0) continue;
                 strDriveLetter = d.Name.Substring(0, d.Name.IndexOf(":"));
                 //ドライブ情報オブジェクトを作成する
-                DriveInfo IDrive = new DriveInfo(strDriveLetter );
-                DriveType iDriveType = IDrive.DriveType;
-                if (iDriveType == System.IO.DriveType.Removable)
+                if (new DriveInfo(strDriveLetter).DriveType == System.IO.DriveType.Removable)
                 {
                     listUSBLetter.Add(strDriveLetter + ":");
                 }
